@@ -14,15 +14,18 @@ namespace GalvaNor.Android.Platform
 		}
 
 		/// <summary>
-		/// Any Java exception is logged and turned into null, so callers can try another interface
-		/// name in sequence.
+		/// Gives null for an interface the phone lacks, and logs any Java exception and gives null, so
+		/// callers can try another interface name in sequence.
 		/// </summary>
 		public NetworkInterface getByName (String name)
 		{
 			try {
-				return new NetworkInterface (GetClass ().CallStatic<AndroidJavaObject> ("getByName", new System.Object[] {
+				AndroidJavaObject obj = GetClass ().CallStatic<AndroidJavaObject> ("getByName", new System.Object[] {
 					name
-				}));
+				});
+				if (obj != null) {
+					return new NetworkInterface (obj);
+				}
 			} catch (System.Exception ex) {
 				MyDebug.LogError ("java.net.NetworkInterface getByName Exception:" + ex.ToString ());
 

@@ -1,0 +1,7 @@
+// Stand-in for Android's android.content.ContentResolver: only handed to Settings.Secure.
+namespace android.content
+{
+	public class ContentResolver
+	{
+	}
+}
