@@ -131,6 +131,9 @@ namespace GalvaNor.Android.Tests
 
 			DeviceProfile.Values.Remove ("NetworkInterface.en1");
 			Assert.Equal ("0:0:0:0:0:0", Device.getMacAddress (context));
+
+			DeviceProfile.Values ["NetworkInterface.wlan0"] = "";
+			Assert.Equal ("0:0:0:0:0:0", Device.getMacAddress (context));
 		}
 
 		[Fact]

@@ -76,6 +76,8 @@ namespace GalvaNor.Android.Tests
 			HttpTask task = Run (new HttpTask (url));
 			Assert.Equal (200, task.StatusCode);
 			Assert.Equal ("firstsecond", task.Text);
+			Assert.Equal ("GET  ", Run (new HttpTask (url + "echo")).Text);
+			Assert.Equal (200, Run (new HttpTask (url, "HEAD", null)).StatusCode);
 		}
 
 		[Fact]

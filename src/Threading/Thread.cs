@@ -43,7 +43,7 @@ namespace GalvaNor.Android.Threading
 		public void sleep (long ms)
 		{
 			try {
-				GetObject ().Call ("sleep", ms);
+				new AndroidJavaClass ("java.lang.Thread").CallStatic ("sleep", ms);
 			} catch (System.Exception ex) {
 				Debug.LogError (ex);
 			}

@@ -84,7 +84,7 @@ namespace GalvaNor.Android.Util
 
 				if (i != null) {
 					byte[] addrs = i.getHardwareAddress ();
-					foreach (byte a in addrs) {
+					foreach (byte a in addrs ?? new byte[0]) {
 						// Each byte adds "xx:", e.g. 02 00 00 00 00 00 becomes
 						// "02:00:00:00:00:00:" before the trailing colon is trimmed.
 						addr += string.Format ("{0:x2}:", a);

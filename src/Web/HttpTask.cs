@@ -27,7 +27,7 @@ namespace GalvaNor.Android.Web
 		/// <summary>
 		/// Written from the Java worker thread and read from the caller's thread.
 		/// </summary>
-		private bool done = false;
+		private volatile bool done = false;
 
 		/// <summary>
 		/// Connect timeout in milliseconds; reads are not limited by it.
@@ -105,13 +105,14 @@ namespace GalvaNor.Android.Web
 
 		private void doWork ()
 		{
+			HttpURLConnection http = null;
 			try {
 				
-				HttpURLConnection http = new URL (this.URL).openConnection ();
+				http = new URL (this.URL).openConnection ();
 
 				http.setRequestMethod (method);
 				http.setConnectTimeout (timeoutMS);
-				http.setDoOutput (true);
+				http.setDoOutput (data != null && data.Length != 0);
 				http.setDoInput (true);
 				http.setUseCaches (false);
 				http.setInstanceFollowRedirects (redirect);
@@ -152,6 +153,9 @@ namespace GalvaNor.Android.Web
 				// a response body.
 				code = -1;
 				text = e.ToString ();
+				if (http != null) {
+					http.disconnect ();
+				}
 			}
 			// Set even after a failure, so waiting callers always finish.
 			done = true;

@@ -38,6 +38,11 @@ namespace UnityEngine
 			return Return<T> (Invoke (instance, methodName, args));
 		}
 
+		public void CallStatic (string methodName, params object[] args)
+		{
+			Invoke (null, methodName, args);
+		}
+
 		public T CallStatic<T> (string methodName, params object[] args)
 		{
 			return Return<T> (Invoke (null, methodName, args));

@@ -1,7 +1,8 @@
 // Stand-in for Java's java.net.HttpURLConnection, making real requests with .NET's HttpClient.
 // connect opens a TCP connection within the connect timeout, as Java's does, so a refused or
 // unreachable host throws there; getResponseCode sends the request with any body written to
-// getOutputStream. A non-2xx status is returned, not thrown; reads have no time limit, as in Java.
+// getOutputStream; with output enabled, as on Android, GET is sent as POST and HEAD throws. A non-2xx
+// status is returned, not thrown; reads have no time limit, as in Java.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,6 +17,7 @@ namespace java.net
 		private readonly Uri uri;
 		private string method = "GET";
 		private int connectTimeout;
+		private bool doOutput;
 		private bool followRedirects = true;
 		private readonly Dictionary<string, string> properties = new Dictionary<string, string> ();
 		private MemoryStream body;
@@ -39,6 +41,7 @@ namespace java.net
 
 		public void setDoOutput (bool value)
 		{
+			doOutput = value;
 		}
 
 		public void setDoInput (bool value)
@@ -77,6 +80,11 @@ namespace java.net
 		public int getResponseCode ()
 		{
 			if (response == null) {
+				if (doOutput && method == "GET") {
+					method = "POST";
+				} else if (doOutput && method == "HEAD") {
+					throw new Exception ("java.net.ProtocolException: HEAD does not support writing");
+				}
 				HttpRequestMessage request = new HttpRequestMessage (new HttpMethod (method), uri);
 				if (body != null) {
 					request.Content = new ByteArrayContent (body.ToArray ());

@@ -1,5 +1,6 @@
 // Stand-in for Java's java.net.NetworkInterface on the phone: the profile's NetworkInterface.<name>,
-// "aa:bb:cc:dd:ee:ff", is the interface's hardware address; getByName gives null for a name it lacks.
+// "aa:bb:cc:dd:ee:ff", is the interface's hardware address, empty for none (getHardwareAddress gives
+// null); getByName gives null for a name it lacks.
 using System;
 using System.Linq;
 
@@ -20,7 +21,7 @@ namespace java.net
 			if (mac == null) {
 				return null;
 			}
-			return new NetworkInterface (mac.Split (':').Select (b => Convert.ToByte (b, 16)).ToArray ());
+			return new NetworkInterface (mac.Length == 0 ? null : mac.Split (':').Select (b => Convert.ToByte (b, 16)).ToArray ());
 		}
 
 		public byte[] getHardwareAddress ()
