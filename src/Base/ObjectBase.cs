@@ -26,10 +26,5 @@ namespace GalvaNor.Android.Base
 		{
 			return obj;
 		}
-
-		public T GetObject<T> ()
-		{
-			return (T)(object)obj;
-		}
 	}
 }

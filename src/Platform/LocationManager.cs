@@ -23,11 +23,11 @@ namespace GalvaNor.Android.Platform
 		public Android.Platform.Location getLastKnownLocation (String provider)
 		{
 			try {
-				AndroidJavaObject local = this.GetObject<AndroidJavaObject> ().Call<AndroidJavaObject> ("getLastKnownLocation", new System.Object[] {
+				AndroidJavaObject location = GetObject ().Call<AndroidJavaObject> ("getLastKnownLocation", new System.Object[] {
 					provider
 				});
-				if (local != null) {
-					return new Android.Platform.Location (local);
+				if (location != null) {
+					return new Android.Platform.Location (location);
 				}
 			} catch (System.Exception e) {
 				MyDebug.LogError ("getLastKnownLocation Exception:" + e.ToString ());
@@ -43,7 +43,7 @@ namespace GalvaNor.Android.Platform
 		/// </summary>
 		public bool isProviderEnabled (String provider)
 		{
-			return this.GetObject<AndroidJavaObject> ().Call<bool> ("isProviderEnabled", new System.Object[] {
+			return GetObject ().Call<bool> ("isProviderEnabled", new System.Object[] {
 				provider
 			});
 		}
