@@ -34,9 +34,8 @@ namespace GalvaNor.Android.Util
 				return data;
 			}
 
-			Android.Platform.Context c = context;
 			Android.Platform.LocationManager manager =
-					new Android.Platform.LocationManager (c);
+					new Android.Platform.LocationManager (context);
 
 			// The service lookup can yield null, which would make every later call on the manager
 			// fail.
@@ -45,8 +44,7 @@ namespace GalvaNor.Android.Util
 				return data;
 			}
 
-			string p = provider;
-			Android.Platform.Location l = manager.getLastKnownLocation (p);
+			Android.Platform.Location l = manager.getLastKnownLocation (provider);
 			if (l != null) {
 				data.put ("state", 1);
 				data.put ("latitude", l.getLatitude ());
@@ -205,10 +203,10 @@ namespace GalvaNor.Android.Util
 
 			// Lowercasing makes the brand match case-insensitive; a null property value would
 			// throw here.
-			string brand_clazz = prop.get ("ro.product.brand").ToLower ();
-			string manufacturer_clazz = prop.get ("ro.product.manufacturer").ToLower ();
+			string brand = prop.get ("ro.product.brand").ToLower ();
+			string manufacturer = prop.get ("ro.product.manufacturer").ToLower ();
 
-			if (brand_clazz.Contains ("miui") || manufacturer_clazz.Contains ("miui")) {
+			if (brand.Contains ("miui") || manufacturer.Contains ("miui")) {
 				msi.put ("type", "miui");
 				msi.put ("version_name", prop.get ("ro.miui.ui.version.name"));
 				// The helper class lives in a Java library; if it is absent every field is set to
@@ -240,7 +238,7 @@ namespace GalvaNor.Android.Util
 			}
 
 			// The manufacturer must match exactly, while the brand only needs to contain the name.
-			if (manufacturer_clazz.Equals ("vivo") || brand_clazz.Contains ("vivo")) {
+			if (manufacturer.Equals ("vivo") || brand.Contains ("vivo")) {
 				msi.put ("type", "vivo");
 				msi.put ("sys_hw_version", prop.get ("ro.vivo.hardwarever"));
 				msi.put ("os_version", prop.get ("ro.vivo.os.build.display.id"));
