@@ -18,7 +18,7 @@ namespace GalvaNor.Android.Web
 	/// </summary>
 	public class HttpTask
 	{
-		private string URL;
+		private string url;
 		private string method;
 		private string data;
 		private Dictionary<string, string> headers;
@@ -39,13 +39,13 @@ namespace GalvaNor.Android.Web
 
 		public HttpTask (string url)
 		{
-			URL = url;
+			this.url = url;
 			method = "GET";
 		}
 
 		public HttpTask (string url, string method, string reqData)
 		{
-			URL = url;
+			this.url = url;
 			this.method = method;
 			this.data = reqData;
 		}
@@ -108,7 +108,7 @@ namespace GalvaNor.Android.Web
 			HttpURLConnection http = null;
 			try {
 				
-				http = new URL (this.URL).openConnection ();
+				http = new URL (url).openConnection ();
 
 				http.setRequestMethod (method);
 				http.setConnectTimeout (timeoutMS);
@@ -121,22 +121,21 @@ namespace GalvaNor.Android.Web
 						http.setRequestProperty (parameter.Key, parameter.Value);
 					}
 				}
-				// Output is requested only after connect, which is the order the shown code relies
-				// on.
+				// The output stream is requested only after connect.
 				http.connect ();
 
 				// Null or empty data sends no body, so GET requests write nothing.
 				if (data != null && data.Length != 0) {
-					GalvaNor.Android.io.OutputStream localOutputStream = http.getOutputStream ();
-					localOutputStream.write (Encoding.UTF8.GetBytes (data));
-					localOutputStream.flush ();
-					localOutputStream.close ();
+					OutputStream outputStream = http.getOutputStream ();
+					outputStream.write (Encoding.UTF8.GetBytes (data));
+					outputStream.flush ();
+					outputStream.close ();
 				}
 				code = http.getResponseCode ();
 
 				// Only status 200 reads a body; other codes leave Text from any earlier run.
 				if (code == 200) {
-					GalvaNor.Android.io.BufferedReader bufferedReader = new GalvaNor.Android.io.BufferedReader (new GalvaNor.Android.io.InputStreamReader (http.getInputStream ()));
+					BufferedReader bufferedReader = new BufferedReader (new InputStreamReader (http.getInputStream ()));
 					text = string.Empty;
 					string oneLine;
 					// readLine drops line breaks, so multi-line responses are joined with no
