@@ -21,7 +21,7 @@ namespace GalvaNor.Android.Web
 		/// <summary>
 		/// Value is in milliseconds; 0 means wait with no limit in Java.
 		/// </summary>
-		public void setConnectTimeout (System.Int32 timeoutMS)
+		public void setConnectTimeout (int timeoutMS)
 		{
 			GetObject ().Call ("setConnectTimeout", new System.Object[] { 
 				timeoutMS
@@ -77,9 +77,9 @@ namespace GalvaNor.Android.Web
 		/// <summary>
 		/// Blocks until the server answers, which is why HttpTask calls it on a worker thread.
 		/// </summary>
-		public System.Int32 getResponseCode ()
+		public int getResponseCode ()
 		{
-			return GetObject ().Call<System.Int32> ("getResponseCode");
+			return GetObject ().Call<int> ("getResponseCode");
 		}
 
 		public void disconnect ()
