@@ -32,8 +32,7 @@ namespace GalvaNor.Android.Platform
 		}
 
 		/// <summary>
-		/// Device calls this and getMmsUserAgent only from SDK level 19, which is the gate the
-		/// shown caller uses.
+		/// Device calls this and getMmsUserAgent only from SDK level 19.
 		/// </summary>
 		public string getMmsUAProfUrl ()
 		{
