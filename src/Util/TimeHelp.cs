@@ -16,14 +16,11 @@ namespace GalvaNor.Android.Util
 		//C#格式时间转为Unix时间戳(毫秒)
 		public static long ConvertDateTimeToInt (System.DateTime time)
 		{
-			long t;
 			System.DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime (
 					new System.DateTime (1970, 1, 1, 0, 0, 0, 0));    //Unix时间基数
 			// One tick is 100 ns, so dividing by 10000 gives milliseconds, e.g. 15000000 ticks
 			// become 1500.
-			t = (time.Ticks - startTime.Ticks) / 10000;   //除10000调整为13位
-
-			return t;
+			return (time.Ticks - startTime.Ticks) / TimeSpan.TicksPerMillisecond;   //除10000调整为13位
 		}
 
 		//时间戳转为C#格式时间
